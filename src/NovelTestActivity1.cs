@@ -21,7 +21,7 @@ namespace NovelTestActivityTest
         /// </summary>
         StepPanelxaml stepPanel0 = new StepPanelxaml();
         StepPanelxaml stepPanel5 = new StepPanelxaml();
-        INovelCustomControlPanel stepPane3 = null;
+        INovelCustomControlPanel stepPanel3 = null;
 
         public NovelTestActivity1()
         {
@@ -46,7 +46,7 @@ namespace NovelTestActivityTest
 
             // Panel for step 3 carries a single RestartTest button handled in
             // OnCustomPanelCommand.
-            stepPane3 = new NovelCustomControlPanel(this, aCommands);
+            stepPanel3 = new NovelCustomControlPanel(this, aCommands);
         }
         public override INovelCustomControlPanel ActivityPanel
         {
@@ -62,7 +62,7 @@ namespace NovelTestActivityTest
                         retPanel = stepPanel0;
                         break;
                     case 3:
-                        retPanel = stepPane3;
+                        retPanel = stepPanel3;
                         break;
                     case 5:
                         retPanel = stepPanel5;
