@@ -81,7 +81,7 @@ namespace NovelTestActivityTest
             {
                 // The step list panel is built only after a successful base Init, from a snapshot
                 // of the six steps.
-                _ActivityPanel = new ActivityStepListPanel(this, _activityProcessingStep.ToArray()); ;
+                _ActivityPanel = new ActivityStepListPanel(this, _activityProcessingStep.ToArray());
             }
             return iRet;
         }
