@@ -27,20 +27,16 @@ namespace NovelTestActivityTest
             switch (strClassName)
             {
                 case "NovelTestActivity":
-                    NovelGeneralActivity.NovelGeneralActivity activity = new NovelTestActivity();
-                    obj = activity;
+                    obj = new NovelTestActivity();
                     break;
                 case "NovelTestActivity1":
-                    NovelGeneralActivity.NovelGeneralActivity activity1 = new NovelTestActivity1();
-                    obj = activity1;
+                    obj = new NovelTestActivity1();
                     break;
                 case "NovelTestActivity2":
-                    NovelGeneralActivity.NovelGeneralActivity activity2 = new NovelTestActivity2();
-                    obj = activity2;
+                    obj = new NovelTestActivity2();
                     break;
                 case "NovelTestActivity3":
-                    NovelGeneralActivity.NovelGeneralActivity activity3 = new NovelTestActivity3();
-                    obj = activity3;
+                    obj = new NovelTestActivity3();
                     break;
             }
             return obj;
